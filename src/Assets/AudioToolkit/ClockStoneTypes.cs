@@ -1,0 +1,28 @@
+using System;
+
+namespace ClockStone {
+    public enum AudioPickSubItemMode {
+        Disabled = 0,
+        Random = 1,
+        RandomNotSameTwice = 2,
+        Sequence = 3,
+        SequenceWithRandomStart = 4,
+        AllSimultaneously = 5,
+        TwoSimultaneously = 6,
+        StartLoopSequenceWithFirst = 7,
+        RandomNotSameTwiceOddsEvens = 8,
+    }
+
+    public enum AudioSubItemType {
+        Clip = 0,
+        Item = 1,
+    }
+
+    public interface IRegisteredComponent {
+        Type GetRegisteredComponentBaseClassType();
+    }
+
+    internal interface ISingletonMonoBehaviour {
+        bool isSingletonObject { get; }
+    }
+}

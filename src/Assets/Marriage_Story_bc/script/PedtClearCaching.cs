@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PedtClearCaching : MonoBehaviour {
+
+	public PedtClearCaching(){}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class SaveGameManager : ClassSingleton<SaveGameManager>
+{	
+	private Texture2D mScreenImage;
+	private bool mSaving;
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class EventManagerSingleTone<T> : iGoSingleTone<T> where T : iGoSingleTone<T>
+{
+    // 생성
+    public virtual void OnCreate(GameObject gui)
+    {
+    }
+
+    // 이벤트
+    public virtual void OnClick(GameObject gui)
+    {
+    }
+    // 이벤트    
+    public virtual void OnPress(GameObject gui)
+    {
+
+    }
+    // 이벤트
+    public virtual void OnRelease(GameObject gui)
+    {
+
+    }
+    // 이벤트
+    public virtual void OnActivate(GameObject gui)
+    {
+
+    }
+}
