@@ -297,7 +297,7 @@ public class Main_script : Singleton<Main_script> {
 		mFadeInOut.SetActive(false);
 	}
 
-	public void popupOn_Basic(string _ment , int type, CALLBACK _popupCallBack )
+	public void popupOn_Basic(string _ment , int type = 0, CALLBACK _popupCallBack = null )
 	{
 		popupOff();
 		popupCallBack = _popupCallBack;
