@@ -83,10 +83,7 @@ public abstract class GameTest : IDisposable
 			Transform root = Main_script.Instance.ob_popup.transform;
 			for(int i = 0; i < root.childCount; i++)
 			{
-				if(root.GetChild(i).gameObject != null)
-				{
-					names.Add(root.GetChild(i).name);
-				}
+				names.Add(root.GetChild(i).name);
 			}
 			return names;
 		}
