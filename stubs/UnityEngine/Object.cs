@@ -2,7 +2,6 @@
 // machines lack. Objects, Unity's null for destroyed objects, components, messages and Find.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {

@@ -130,6 +130,10 @@ public class StartTests : GameTest
 		Assert.Equal(0.6f, Prefs.GetFloat("bgm_volume", 0));
 		Assert.Equal(0.6f, AudioController.GetCategory("Bgm").volume);
 		Assert.Equal(0.2f, Prefs.GetFloat("effect_volume", 0));
+		set_popup popup = Find("prefab_set_popup(Clone)").GetComponent<set_popup>();
+		popup.onClick_button(popup.btn_restore);
+		Assert.True(Main_script.Instance.GetInApp());
+		Assert.False(Prefs.GetBool("0_inapp", false));
 		Do("click btn_x");
 		Assert.Empty(Popups);
 
