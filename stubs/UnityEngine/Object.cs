@@ -64,11 +64,6 @@ namespace UnityEngine
 			return Engine.Instantiate(original);
 		}
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)Engine.Instantiate(original);
-		}
-
 		public static Object FindObjectOfType(Type type)
 		{
 			return Engine.FindObjectOfType(type);
@@ -89,10 +84,6 @@ namespace UnityEngine
 		internal Action<GameObject> mRecipe;
 
 		public Transform transform { get; private set; }
-
-		public GameObject() : this("New Game Object")
-		{
-		}
 
 		public GameObject(string name)
 		{
