@@ -50,14 +50,6 @@ public class StartTests : GameTest
 	}
 
 	[Fact]
-	public void Logo_OpensTheIntroOnceThePermissionWasGiven()
-	{
-		StartAtIntro();
-
-		Assert.Single(BCSceneManager.Instance.mSceneManager);
-	}
-
-	[Fact]
 	public void Permission_TheCheckEnablesStartWhichSavesAndOpensTheIntro()
 	{
 		Shell.Start();
