@@ -161,7 +161,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class WWW
+	public class WWW : IDisposable
 	{
 		public bool isDone { get; private set; }
 
@@ -198,6 +198,11 @@ namespace UnityEngine
 			}
 			www.isDone = true;
 			return www;
+		}
+
+		// A download here holds no native memory to release.
+		public void Dispose()
+		{
 		}
 	}
 }

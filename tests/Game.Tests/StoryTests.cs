@@ -45,6 +45,12 @@ public class StoryTests : GameTest
 		Engine.Run(0.7f);
 		Assert.Equal(Character_Size.CHARACTER_SIZE[1], Find("ob_character").transform.localScale.x, 3);
 		Assert.Null(Find("ob_black"));
+		Do("click btn_next");
+		Engine.Run(0.7f);
+		Assert.Equal(0.9f, Find("ob_character").transform.localScale.x, 3);
+		Do("click btn_next");
+		Engine.Run(0.7f);
+		Assert.Equal(Character_Size.CHARACTER_SIZE[1], Find("ob_character").transform.localScale.x, 3);
 
 		Do("click btn_next");
 		Assert.True(Prefs.GetBool("prologue", false));

@@ -357,6 +357,7 @@ public class Story_script : Singleton<Story_script>
 			ob_character.transform.GetComponent<UI2DSprite>().sprite2D = Resources.Load<Sprite>(GetFileName(mSt));
 			ob_character.transform.GetComponent<UI2DSprite>().MakePixelPerfect();
 			ob_character.transform.localScale = new Vector2(0.9f, 0.9f);
+			mCharacter_Size_copy = 0;
 			ob_character.transform.localPosition = new Vector3(ob_character.transform.localPosition.x, Character_Size.CHARACTER_POSITION_Y[0], 0);
 		}
 
@@ -422,6 +423,7 @@ public class Story_script : Singleton<Story_script>
         else if (c2c != 0.9f)
         {
             mAniTouch_OFF = false;
+            mCharacter_Size_copy = 0;
             float c1x = ob_character.transform.localPosition.x;
             float c1y = ob_character.transform.localPosition.y;
 

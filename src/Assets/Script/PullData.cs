@@ -65,8 +65,8 @@ public class PullData : MonoBehaviour
 		mItemId = string.Empty;
 		mItemName = string.Empty;
 		mItemDesc = string.Empty;
-		mCategoryDegree = string.Empty;
-		mItemCnt = string.Empty;
+		mCategoryDegree = "0";
+		mItemCnt = "0";
 		mGambleStartDt = string.Empty;
 		mGambleEndDt = string.Empty;
 		mGambleImgURL = string.Empty;

@@ -6,7 +6,7 @@ public sealed class iRandom
 	
 	public static System.Random Random()
 	{
-		return new System.Random ((int)DateTime.Now.Ticks);
+		return new System.Random (s_random.Next ());
 	}
 	
 	public static int Range(int start, int end)

@@ -30,6 +30,7 @@ public class AssetBundleManager : Singleton<AssetBundleManager>
 		{
 			Debug.LogError("asset bundle: " + www.error);
 		}
+		www.Dispose();
 
 		if(downloadComplete != null)
 		{

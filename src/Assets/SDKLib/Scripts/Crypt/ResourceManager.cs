@@ -44,7 +44,7 @@ public class ResourceManager : ClassSingleton<ResourceManager>
 	/// <param name="subfolder">Subfolder.</param>
 	public void Load(string subfolder)
 	{
-		foreach (var o in Resources.LoadAll(subfolder))
+		foreach (var o in Resources.LoadAll<GameObject>(subfolder))
 		{
 			var go = o as GameObject;
 			_cache[go.name] = go;
